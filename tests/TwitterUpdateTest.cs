@@ -30,6 +30,17 @@ namespace MicroMonitor.Tests
         }
 
         /// <summary>
+        ///A test for the refused paths: a wrong password and an empty status
+        ///</summary>
+        [TestMethod()]
+        public void RefusedTest()
+        {
+            Assert.AreEqual(0, TwitterFriends.GetFriends("username", "wrong").Count);
+            Assert.IsFalse(TwitterUpdate.Update("Testing twitter API client...", "sampleuser", "wrong"));
+            Assert.IsFalse(TwitterUpdate.Update("", "sampleuser", "CONSUMER_SECRET"));
+        }
+
+        /// <summary>
         ///Gets or sets the test context which provides
         ///information about and functionality for the current test run.
         ///</summary>

@@ -38,9 +38,7 @@ namespace MicroMonitor.Tests
         {
             string username = "username";
             string password = "password";
-            // Only a null result fails this test. An empty list still passes, so the contents are
-            // never checked.
-            Assert.IsNotNull(TwitterFriends.GetFriends(username, password));
+            CollectionAssert.AreEqual(new[] { "alice", "bob" }, TwitterFriends.GetFriends(username, password));
         }
     }
 }
