@@ -25,8 +25,13 @@ class Twitter(BaseHTTPRequestHandler):
 
     def do_POST(self):
         status = parse_qs(self.rfile.read(int(self.headers["Content-Length"])).decode()).get("status", [""])[0]
-        self.serve("/statuses/update.xml", lambda name: print("%s: %s" % (name, status), flush=True) or (
-            200, "<status><text>%s</text></status>" % escape(status)) if status else (403, ""))
+
+        def update(name):
+            if not status:
+                return 403, ""
+            print("%s: %s" % (name, status), flush=True)
+            return 200, "<status><text>%s</text></status>" % escape(status)
+        self.serve("/statuses/update.xml", update)
 
 
 server = HTTPServer(("127.0.0.1", 0), Twitter)
